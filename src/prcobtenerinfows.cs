@@ -245,4 +245,67 @@ namespace GeneXus.Programs
 		private SdtSDTInfoWS AV9SDTInfoWS ;
 	}
 
+	public class prcobtenerinfows__default : DataStoreHelperBase, IDataStoreHelper
+	{
+		public ICursor[] getCursors( )
+		{
+			cursorDefinitions();
+			return new Cursor[] {
+			 new ForEachCursor(def[0])
+			,new ForEachCursor(def[1])
+			};
+		}
+
+		private static CursorDef[] def;
+		private void cursorDefinitions( )
+		{
+			if ( def == null )
+			{
+				 Object[] prmP001M2;
+				 prmP001M2 = new Object[] {
+				 new Object[] {"@AV8PCParametroTipo",System.Data.SqlDbType.VarChar,40,0}
+				 };
+				 Object[] prmP001M3;
+				 prmP001M3 = new Object[] {
+				 };
+				 def = new CursorDef[] {
+					new CursorDef("P001M2", "SELECT [PCParametroTipo], [PCParametroAtributo], [PCParametroValor], [PCParametroID] FROM [PCParametro] WHERE [PCParametroTipo] = @AV8PCParametroTipo ORDER BY [PCParametroID] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001M2,100, GxCacheFrequency.OFF ,false,false )
+					,new CursorDef("P001M3", "SELECT [PCParametroTipo], [PCParametroAtributo], [PCParametroValor], [PCParametroID] FROM [PCParametro] WHERE [PCParametroTipo] = 'conexion_sc3' ORDER BY [PCParametroID] ",false, GxErrorMask.GX_NOMASK | GxErrorMask.GX_MASKLOOPLOCK, false, this,prmP001M3,100, GxCacheFrequency.OFF ,false,false )
+				 };
+			}
+		}
+
+		public void getResults( int cursor ,
+                                IFieldGetter rslt ,
+                                Object[] buf )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+					case 1 :
+						((string[]) buf[0])[0] = rslt.getVarchar(1);
+						((bool[]) buf[1])[0] = rslt.wasNull(1);
+						((string[]) buf[2])[0] = rslt.getVarchar(2);
+						((bool[]) buf[3])[0] = rslt.wasNull(2);
+						((string[]) buf[4])[0] = rslt.getVarchar(3);
+						((bool[]) buf[5])[0] = rslt.wasNull(3);
+						((long[]) buf[6])[0] = rslt.getLong(4);
+						return;
+			}
+		}
+
+		public void setParameters( int cursor ,
+                                   IFieldSetter stmt ,
+                                   Object[] parms )
+		{
+			switch ( cursor )
+			{
+					case 0 :
+						stmt.SetParameter(1, (string)parms[0]);
+						return;
+			}
+		}
+
+	}
+
 }

@@ -1,0 +1,32 @@
+// Runtime namespaces that src/ imports but uses nothing from (stand-in for the GeneXus runtime); a namespace
+// only reaches another assembly through a type declared in it.
+namespace GeneXus.Cache { internal static class Declared { } }
+namespace GeneXus.Controls { internal static class Declared { } }
+namespace GeneXus.Cryptography { internal static class Declared { } }
+namespace GeneXus.Data.ADO { internal static class Declared { } }
+namespace GeneXus.Data.NTier.ADO { internal static class Declared { } }
+namespace GeneXus.Data.NTier.ADO.BulkInsert { internal static class Declared { } }
+namespace GeneXus.Http.Server { internal static class Declared { } }
+namespace GeneXus.Localization { internal static class Declared { } }
+namespace GeneXus.Mail { internal static class Declared { } }
+namespace GeneXus.Mail.Core { internal static class Declared { } }
+namespace GeneXus.Mail.Model { internal static class Declared { } }
+namespace GeneXus.Management { internal static class Declared { } }
+namespace GeneXus.Messaging { internal static class Declared { } }
+namespace GeneXus.Messaging.Common { internal static class Declared { } }
+namespace GeneXus.Metadata { internal static class Declared { } }
+namespace GeneXus.Reorg { internal static class Declared { } }
+namespace GeneXus.Resources { internal static class Declared { } }
+namespace GeneXus.Search { internal static class Declared { } }
+namespace GeneXus.Security { internal static class Declared { } }
+namespace GeneXus.Services { internal static class Declared { } }
+namespace GeneXus.Services.OData { internal static class Declared { } }
+namespace GeneXus.Storage { internal static class Declared { } }
+namespace GeneXus.Web { internal static class Declared { } }
+namespace GeneXus.Web.Controls { internal static class Declared { } }
+namespace GeneXus.Web.PP { internal static class Declared { } }
+namespace GeneXus.Web.Security { internal static class Declared { } }
+namespace GeneXus.WebServices { internal static class Declared { } }
+namespace GeneXus.WebServices.WSDL { internal static class Declared { } }
+namespace GeneXus.WebView { internal static class Declared { } }
+namespace GeneXus.XML { internal static class Declared { } }
