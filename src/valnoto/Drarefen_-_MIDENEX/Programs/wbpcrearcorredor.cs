@@ -316,7 +316,7 @@ namespace GeneXus.Programs {
        {
          AV42SOF_vhasta_corredor = DateTimeUtil.AddYr( AV41SOF_vdesde_corredor, 1);
          AssignAttri(sPrefix, false, "AV42SOF_vhasta_corredor", context.localUtil.Format(AV42SOF_vhasta_corredor, "99/99/99"));
-         AV27SOF_id_corredor = (int)(NumberUtil.Val( StringUtil.Substring( StringUtil.StringReplace( StringUtil.StringReplace( AV33SOF_rut_corredor, ".", ""), "-", ""), 1, StringUtil.Len( AV33SOF_rut_corredor)-1), "."));
+         AV27SOF_id_corredor = (int)(NumberUtil.Val( StringUtil.Substring( StringUtil.StringReplace( StringUtil.StringReplace( AV33SOF_rut_corredor, ".", ""), "-", ""), 1, StringUtil.Len( StringUtil.StringReplace( StringUtil.StringReplace( AV33SOF_rut_corredor, ".", ""), "-", ""))-1), "."));
          AssignAttri(sPrefix, false, "AV27SOF_id_corredor", StringUtil.LTrimStr( (decimal)(AV27SOF_id_corredor), 8, 0));
          new prccrearcorredorsof(context ).execute(  AV33SOF_rut_corredor,  AV28SOF_nombre_corredor,  AV29SOF_nombre_corto_corredor,  AV25SOF_dir_corredor,  AV35SOF_selectComuna,  AV21SOF_ciudad,  AV36SOF_tipo_corredor,  AV22SOF_contacto_corredor,  AV26SOF_email_corredor,  AV40SOF_tipoub,  AV24SOF_dir_calle,  AV30SOF_numero_dir,  AV38SOF_tipodpto,  AV31SOF_numero_direccion,  AV23SOF_cPostal,  AV43SOF_vpc,  AV27SOF_id_corredor,  AV41SOF_vdesde_corredor,  AV42SOF_vhasta_corredor,  AV20SOF_activo,  AV34SOF_segmentoid,  AV39SOF_tiposegmentoid,  AV37SOF_tipo_vigencia, out  AV32SOF_Resultado) ;
          AssignAttri(sPrefix, false, "AV32SOF_Resultado", StringUtil.LTrimStr( (decimal)(AV32SOF_Resultado), 8, 0));
