@@ -74,10 +74,10 @@ namespace GeneXus.Application
 		public List<object[]> ExternalObjectMethods { get; }
 		public System.Text.StringBuilder Output { get; } = new System.Text.StringBuilder();
 
-		/* Settings: web.config (or the test assembly's config) appSettings, then the environment. */
+		/* Settings: the appSettings of web.config (the test assembly's config for the tests). */
 		public static string GetSetting( string key )
 		{
-			return ConfigurationManager.AppSettings[key] ?? Environment.GetEnvironmentVariable(key) ?? "";
+			return ConfigurationManager.AppSettings[key] ?? "";
 		}
 
 		public IGxDataStore GetDataStore( string name )

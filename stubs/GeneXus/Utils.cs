@@ -98,7 +98,7 @@ namespace GeneXus.Utils
 		public string DToC( DateTime d, int format, string sep )
 		{
 			if ( d == DateTime.MinValue ) return "";
-			return format == 0 ? d.ToString("yyyy'" + sep + "'MM'" + sep + "'dd") : d.ToString("dd'" + sep + "'MM'" + sep + "'yyyy");
+			return d.ToString(format == 0 ? "yyyy'" + sep + "'MM'" + sep + "'dd" : "dd'" + sep + "'MM'" + sep + "'yyyy", CultureInfo.InvariantCulture);
 		}
 
 		static int Year( int y ) { return y >= 100 ? y : y + (y < 40 ? 2000 : 1900); }

@@ -59,7 +59,7 @@ namespace GeneXus.Application
 		readonly List<string> styleSheets = new List<string>();
 		bool? justCreated;
 		bool outputEnabled = true;
-		bool jsOutputEnabled = true;
+		public bool JsOutputEnabled { get; private set; } = true;
 		public string ComponentName { get; private set; } = "";
 
 		public override void webExecute( ) { getresponse(""); }
@@ -119,8 +119,8 @@ namespace GeneXus.Application
 		public bool isOutputEnabled( ) { return outputEnabled; }
 		public void enableOutput( ) { outputEnabled = true; }
 		public void disableOutput( ) { outputEnabled = false; }
-		public void enableJsOutput( ) { jsOutputEnabled = true; }
-		public void disableJsOutput( ) { jsOutputEnabled = false; }
+		public void enableJsOutput( ) { JsOutputEnabled = true; }
+		public void disableJsOutput( ) { JsOutputEnabled = false; }
 		public string Decrypt64( string value, string key ) { return GeneXus.Encryption.Crypto.Decrypt64(value, key); }
 	}
 }
