@@ -8,10 +8,13 @@ mkdir -p .run site/bin
 service mariadb start >/dev/null
 dotnet build src -nologo -v q
 cp src/bin/Debug/net48/*.dll site/bin/
-for p in .run/*.pid; do [ -f "$p" ] && kill "$(cat "$p")" 2>/dev/null || true; rm -f "$p"; done
+# stop an earlier start, from this checkout or another
+pkill -f "sc3_server.py 8190" || true
+pkill -f "socket=tcp:127.0.0.1:9180" || true
+pkill -f "nginx.*-c site/nginx.conf" || true
 sleep 1
-nohup python3 stubs/sc3/sc3_server.py 8190 > .run/sc3.log 2>&1 & echo $! > .run/sc3.pid
-nohup fastcgi-mono-server4 --applications=/:"$root/site" --socket=tcp:127.0.0.1:9180 > .run/fastcgi.log 2>&1 & echo $! > .run/fastcgi.pid
+nohup python3 stubs/sc3/sc3_server.py 8190 > .run/sc3.log 2>&1 &
+nohup fastcgi-mono-server4 --applications=/:"$root/site" --socket=tcp:127.0.0.1:9180 > .run/fastcgi.log 2>&1 &
 nohup nginx -p "$root/" -c site/nginx.conf > .run/nginx.log 2>&1 &
 url="http://127.0.0.1:8180/wpcrearcorredor.aspx?Sistema=SC3&Rut=12.345.678-5&Nombre=Juan%20P%C3%A9rez"
 for i in $(seq 60); do

@@ -25,7 +25,7 @@ namespace GeneXus.Programs {
          }
          WebComp_W0002.componentstart();
          context.WriteHtmlText("<!DOCTYPE html><html><head><meta charset=\"utf-8\"/><title>Crear Corredor</title>"
-            + "<style>.Invisible{display:none}.Required>label:after{content:\" (requerido)\";color:#a00}.ErrorViewerBullet{color:#a00}"
+            + "<style>.Invisible{display:none}.Required>label{font-weight:bold}.ErrorViewerBullet{color:#a00}"
             + "label{display:inline-block;width:14em}.form-group,div[id$=_CELL]{margin:.3em 0}</style></head><body>");
          context.WriteHtmlText("<form method=\"post\" action=\"" + HttpUtility.HtmlAttributeEncode(context.HttpContext.Request.RawUrl) + "\">");
          WebComp_W0002.componentdraw();
