@@ -77,19 +77,17 @@ namespace GeneXus.Data
 namespace GeneXus.Data.NTier
 {
 	[Flags]
-	public enum GxErrorMask { GX_NOMASK = 0, GX_MASKLOOPLOCK = 1, GX_MASKNOTFOUND = 2, GX_MASKDUPKEY = 4 }
+	public enum GxErrorMask { GX_NOMASK = 0, GX_MASKLOOPLOCK = 1 }
 
 	public enum GxCacheFrequency { OFF }
 
 	public interface IFieldGetter
 	{
 		string getVarchar( int id );
-		string getString( int id, int size );
 		bool wasNull( int id );
 		long getLong( int id );
 		int getInt( int id );
 		short getShort( int id );
-		DateTime getDateTime( int id );
 	}
 
 	public interface IFieldSetter
@@ -143,11 +141,9 @@ namespace GeneXus.Data.NTier
 		object Value( int id ) { return row[id - 1]; }
 		public bool wasNull( int id ) { return Value(id) == null || Value(id) is DBNull; }
 		public string getVarchar( int id ) { return wasNull(id) ? "" : Convert.ToString(Value(id)); }
-		public string getString( int id, int size ) { return getVarchar(id); }
 		public long getLong( int id ) { return wasNull(id) ? 0 : Convert.ToInt64(Value(id)); }
 		public int getInt( int id ) { return wasNull(id) ? 0 : Convert.ToInt32(Value(id)); }
 		public short getShort( int id ) { return wasNull(id) ? (short)0 : Convert.ToInt16(Value(id)); }
-		public DateTime getDateTime( int id ) { return wasNull(id) ? DateTime.MinValue : Convert.ToDateTime(Value(id)); }
 	}
 
 	class CommandSetter : IFieldSetter
