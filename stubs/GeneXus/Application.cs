@@ -22,7 +22,6 @@ namespace GeneXus.Application
 		short wjLocDisableFrm { get; set; }
 		short nUserReturn { get; set; }
 		object[] WebReturnParms { get; }
-		object[] WebReturnParmsMetadata { get; }
 		List<object[]> ExternalObjectMethods { get; }
 		IGxDataStore GetDataStore( string name );
 		void SetDefaultTheme( string theme );
@@ -47,9 +46,7 @@ namespace GeneXus.Application
 	public class GxContext : IGxContext
 	{
 		readonly Dictionary<string, GxDataStore> dataStores = new Dictionary<string, GxDataStore>(StringComparer.OrdinalIgnoreCase);
-		readonly List<string> javascriptSources = new List<string>();
 		string theme = "";
-		bool wrapped;
 
 		public GxContext( ) : this(System.Web.HttpContext.Current) { }
 		public GxContext( HttpContext httpContext )
@@ -70,7 +67,6 @@ namespace GeneXus.Application
 		public short wjLocDisableFrm { get; set; }
 		public short nUserReturn { get; set; }
 		public object[] WebReturnParms { get; private set; }
-		public object[] WebReturnParmsMetadata { get; private set; }
 		public List<object[]> ExternalObjectMethods { get; }
 		public System.Text.StringBuilder Output { get; } = new System.Text.StringBuilder();
 
@@ -132,7 +128,8 @@ namespace GeneXus.Application
 			return HttpContext != null ? HttpRuntime.AppDomainAppPath : AppDomain.CurrentDomain.BaseDirectory;
 		}
 
-		public void SetWrapped( bool wrapped ) { this.wrapped = wrapped; }
+		/* Script, style and wrapping requests: nothing here draws them. */
+		public void SetWrapped( bool wrapped ) { }
 		public string GetRequestMethod( ) { return HttpContext != null ? HttpContext.Request.HttpMethod : "GET"; }
 
 		public string GetCookie( string name )
@@ -147,13 +144,10 @@ namespace GeneXus.Application
 
 		public bool isSpaRequest( ) { return false; }
 
-		public void AddJavascriptSource( string source, string token, bool userDefined, bool isInlined )
-		{
-			if ( ! javascriptSources.Contains(source) ) javascriptSources.Add(source);
-		}
+		public void AddJavascriptSource( string source, string token, bool userDefined, bool isInlined ) { }
 
 		public void setWebReturnParms( object[] parms ) { WebReturnParms = parms; }
-		public void setWebReturnParmsMetadata( object[] parms ) { WebReturnParmsMetadata = parms; }
+		public void setWebReturnParmsMetadata( object[] parms ) { }
 
 		public void WriteHtmlText( string text )
 		{

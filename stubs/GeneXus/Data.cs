@@ -16,10 +16,10 @@ namespace GeneXus.Data
 		SmartCacheProvider SmartCacheProvider { get; }
 	}
 
+	/* No query cache here, so an updated table has nothing to invalidate. */
 	public class SmartCacheProvider
 	{
-		public readonly Dictionary<string, DateTime> Updated = new Dictionary<string, DateTime>();
-		public void SetUpdated( string table ) { Updated[table] = DateTime.Now; }
+		public void SetUpdated( string table ) { }
 	}
 
 	public class GxDataStore : IGxDataStore

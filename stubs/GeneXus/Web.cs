@@ -55,12 +55,8 @@ namespace GeneXus.Application
 
 	public abstract class GXWebComponent : GXHttpHandler
 	{
-		readonly Dictionary<string, string> eventMetadata = new Dictionary<string, string>();
-		readonly List<string> styleSheets = new List<string>();
 		bool? justCreated;
 		bool outputEnabled = true;
-		public bool JsOutputEnabled { get; private set; } = true;
-		public string ComponentName { get; private set; } = "";
 
 		public override void webExecute( ) { getresponse(""); }
 
@@ -94,7 +90,7 @@ namespace GeneXus.Application
 		public bool isFullAjaxMode( ) { return false; }
 		public bool GetJustCreated( ) { return justCreated ?? context.GetRequestMethod() != "POST"; }
 		public void setjustcreated( ) { justCreated = true; }
-		public void AddComponentObject( string prefix, string name, bool justCreated ) { ComponentName = name; }
+		public void AddComponentObject( string prefix, string name, bool justCreated ) { }
 
 		/* A full post draws the page again from the fields: nothing is sent to a client. */
 		public void AssignAttri( string prefix, bool sendAjax, string name, string value ) { }
@@ -103,24 +99,22 @@ namespace GeneXus.Application
 		/* Messages stay in the component's own list, which componentdraw draws. */
 		public void SaveComponentMsgList( string prefix ) { }
 
-		public void setEventMetadata( string eventName, string metadata )
-		{
-			eventMetadata[eventName] = (eventMetadata.TryGetValue(eventName, out string m) ? m : "") + metadata;
-		}
+		/* The events are dispatched by the component's own EVT code; metadata, styles and scripts serve an AJAX client. */
+		public void setEventMetadata( string eventName, string metadata ) { }
 
 		public void executeExternalObjectMethod( string prefix, bool sendAjax, string objectName, string method, object[] parms, bool isEvent )
 		{
 			context.ExternalObjectMethods.Add(new object[] {objectName, method, parms});
 		}
 
-		public void AddStyleSheetFile( string file, string token, bool isGxTheme ) { if ( ! styleSheets.Contains(file) ) styleSheets.Add(file); }
-		public void AddThemeStyleSheetFile( string folder, string file, string token ) { AddStyleSheetFile(folder + file, token, true); }
+		public void AddStyleSheetFile( string file, string token, bool isGxTheme ) { }
+		public void AddThemeStyleSheetFile( string folder, string file, string token ) { }
 		public string GetCacheInvalidationToken( ) { return typeof(GXWebComponent).Assembly.GetName().Version.ToString(); }
 		public bool isOutputEnabled( ) { return outputEnabled; }
 		public void enableOutput( ) { outputEnabled = true; }
 		public void disableOutput( ) { outputEnabled = false; }
-		public void enableJsOutput( ) { JsOutputEnabled = true; }
-		public void disableJsOutput( ) { JsOutputEnabled = false; }
+		public void enableJsOutput( ) { }
+		public void disableJsOutput( ) { }
 		public string Decrypt64( string value, string key ) { return GeneXus.Encryption.Crypto.Decrypt64(value, key); }
 	}
 }
