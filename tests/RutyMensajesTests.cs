@@ -45,6 +45,14 @@ public class RutyMensajesTests
 	}
 
 	[Fact]
+	public void NotificacionOpacidadNoBloqueante( )
+	{
+		string parms = new dvmessagenotification().executeUdp("", "Hola", "info", "", 0, 0, "N", "na", 0.5m, "na", 0, "na", "na", "na", "", "N", "N", 0, "na", "na", "na", "na", "na", "", "", "na", 0.5m, "na", "na", "", "");
+		Assert.Contains("\"opacity\":\".5\"", parms);
+		Assert.Contains("\"nonblock\": {\"nonblock_opacity\":\".5\",}", parms);
+	}
+
+	[Fact]
 	public void FechaHoraActual( )
 	{
 		DateTime antes = DateTime.Now.AddSeconds(-1);

@@ -353,7 +353,7 @@ namespace GeneXus.Programs.wwpbaseobjects {
 				}
 				if ( Convert.ToDecimal(0) != AV29NonBlockOpacity )
 				{
-					AV31Parms = AV31Parms + "\"nonblock_opacity\":\"" + StringUtil.Trim( StringUtil.Substring( StringUtil.Str( AV29NonBlockOpacity, 2, 1), 2, 2)) + "\",";
+					AV31Parms = AV31Parms + "\"nonblock_opacity\":\"" + StringUtil.Trim( StringUtil.Substring( StringUtil.Str( AV29NonBlockOpacity, 3, 1), 2, 2)) + "\",";
 				}
 				AV31Parms += "},";
 			}
