@@ -144,7 +144,7 @@ namespace GeneXus.Programs {
 				if ( (pr_default.getStatus(1) == 1) )
 				{
 					context.Gx_err = 1;
-					Gx_emsg = (string)(context.GetMessage( "GXM_noupdate", ""));
+					Gx_emsg = context.GetMessage( "GXM_noupdate", "");
 				}
 				else
 				{
@@ -179,10 +179,10 @@ namespace GeneXus.Programs {
 			A24CorredorCodIdentificador = "";
 			A25CorredorCodigo = "";
 			A26CorredorNombreCompleto = "";
-			A27CorredorVigenciaDesde = (DateTime)(DateTime.MinValue);
-			A28CorredorVigenciaHasta = (DateTime)(DateTime.MinValue);
-			A30CorredorFechaHoraRegistro = (DateTime)(DateTime.MinValue);
-			GXt_dtime1 = (DateTime)(DateTime.MinValue);
+			A27CorredorVigenciaDesde = DateTime.MinValue;
+			A28CorredorVigenciaHasta = DateTime.MinValue;
+			A30CorredorFechaHoraRegistro = DateTime.MinValue;
+			GXt_dtime1 = DateTime.MinValue;
 			A325CorredorTipo = "";
 			Gx_emsg = "";
 			/* GeneXus formulas. */
@@ -203,7 +203,7 @@ namespace GeneXus.Programs {
 					}
 				}
 			);
-			context.Gx_err = (short)(0);
+			context.Gx_err = 0;
 			/* End function initialize */
 		}
 

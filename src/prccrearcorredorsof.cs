@@ -202,7 +202,6 @@ public class prccrearcorredorsof : GXProcedure
       /* Using cursor P006G2 */
       pr_sof.execute(0, new Object[] {Sof_rut_corredor_svchar40_0, AV17SOF_nombre_corredor, AV18SOF_nombre_corto_corredor, AV14SOF_dir_corredor, AV24SOF_selectComuna, AV10SOF_ciudad, AV25SOF_tipo_corredor, AV11SOF_contacto_corredor, AV15SOF_email_corredor, AV29SOF_tipoub, AV13SOF_dir_calle, AV19SOF_numero_dir, AV27SOF_tipodpto, AV20SOF_numero_direccion, AV12SOF_cPostal, AV32SOF_vpc, AV16SOF_id_corredor, AV30SOF_vdesde_corredor, AV31SOF_vhasta_corredor, AV9SOF_activo, AV23SOF_segmentoid, AV28SOF_tiposegmentoid, AV26SOF_tipo_vigencia, AV21SOF_Resultado});
       AV21SOF_Resultado = P006G2_AV21SOF_Resultado[0];
-      AV21SOF_Resultado = P006G2_AV21SOF_Resultado[0];
       pr_sof.close(0);
       context.CommitDataStores("prccrearcorredorsof",pr_default);
       cleanup();
