@@ -262,7 +262,7 @@ namespace GeneXus.Programs {
 
      protected void E12462( )
      {
-       /* 'DoPasosIngresoCorredorSC3' Routine */
+       /* 'DoGuardarSC3' Routine */
        S122 ();
        if (returnInSub) return;
        if ( AV5CheckRequiredFieldsResult )
@@ -309,7 +309,7 @@ namespace GeneXus.Programs {
 
      protected void E13462( )
      {
-       /* 'DoPasosIngresoCorredorSOF' Routine */
+       /* 'DoGuardarSOF' Routine */
        S122 ();
        if (returnInSub) return;
        if ( AV5CheckRequiredFieldsResult )
