@@ -6,8 +6,6 @@ using System.Security.Cryptography.X509Certificates;
 using GeneXus.Data;
 using GeneXus.Procedure;
 using GeneXus.Application;
-using GeneXus.Data.NTier.ADO;
-using GeneXus.Data.NTier.ADO.BulkInsert;
 using GeneXus.Data.NTier;
 using GeneXus.Utils;
 namespace GeneXus.Programs {

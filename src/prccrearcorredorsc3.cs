@@ -7,8 +7,6 @@ using GeneXus.Data;
 using GeneXus.Procedure;
 using GeneXus.Application;
 using GeneXus.Http.Client;
-using GeneXus.Data.NTier.ADO;
-using GeneXus.Data.NTier.ADO.BulkInsert;
 using GeneXus.Data.NTier;
 using GeneXus.Utils;
 namespace GeneXus.Programs {

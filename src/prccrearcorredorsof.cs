@@ -1,21 +1,15 @@
 using System;
-using GeneXus.Mail;
 using System.Data;
 using GeneXus.Http.Client;
 using GeneXus.Http;
 using GeneXus.Utils;
 using GeneXus.Data;
 using GeneXus.Procedure;
-using GeneXus.XML;
-using GeneXus.Search;
 using System.Threading;
 using GeneXus.Application;
 using GeneXus.Programs;
 using System.Web.Services;
 using GeneXus.Data.NTier;
-using GeneXus.Data.NTier.ADO;
-using GeneXus.Messaging;
-using GeneXus.Messaging.Common;
 using System.Net.Mail;
 namespace GeneXus.Programs {
 public class prccrearcorredorsof : GXProcedure

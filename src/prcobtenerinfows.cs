@@ -10,18 +10,7 @@ using GeneXus.Procedure;
 using GeneXus.Utils;
 using GeneXus.Http;
 using GeneXus.Http.Client;
-using GeneXus.Http.Server;
-using GeneXus.Mail;
-using GeneXus.Mail.Model;
-using GeneXus.Metadata;
-using GeneXus.Resources;
-using GeneXus.Cryptography;
-using GeneXus.Management;
 using GeneXus.WebControls;
-using GeneXus.XML;
-using GeneXus.Security;
-using GeneXus.Services;
-using GeneXus.Services.OData;
 using GeneXus.Encryption;
 namespace GeneXus.Programs
 {

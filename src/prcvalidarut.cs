@@ -4,19 +4,11 @@ using System.Web.Services;
 using System.Web.Services.Protocols;
 using System.Xml.Serialization;
 using GeneXus.Application;
-using GeneXus.Cryptography;
 using GeneXus.Data;
-using GeneXus.Data.ADO;
 using GeneXus.Data.NTier;
-using GeneXus.Data.NTier.ADO;
-using GeneXus.Mail;
-using GeneXus.Messaging;
-using GeneXus.Metadata;
 using GeneXus.Procedure;
 using GeneXus.Programs;
 using GeneXus.Programs.wwpbaseobjects;
-using GeneXus.Search;
-using GeneXus.Storage;
 using GeneXus.Utils;
 
 namespace GeneXus.Programs

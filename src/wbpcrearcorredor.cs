@@ -4,8 +4,6 @@ using GeneXus.Http;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 using GeneXus.Data;
-using GeneXus.XML;
-using GeneXus.Http.Server;
 using GeneXus.WebControls;
 using System.Security.Principal;
 namespace GeneXus.Programs {

@@ -6,26 +6,13 @@ using System.Web.UI.WebControls;
 using System.Web.UI.HtmlControls;
 using System.Xml.Serialization;
 using GeneXus.Application;
-using GeneXus.Cache;
 using GeneXus.Data;
 using GeneXus.Data.NTier;
 using GeneXus.Http;
-using GeneXus.Http.Server;
 using GeneXus.Http.Client;
-using GeneXus.Mail;
-using GeneXus.Mail.Core;
-using GeneXus.Metadata;
 using GeneXus.Procedure;
-using GeneXus.Search;
 using GeneXus.Utils;
-using GeneXus.Web;
-using GeneXus.Web.Controls;
-using GeneXus.Web.PP;
 using GeneXus.WebControls;
-using GeneXus.WebServices;
-using GeneXus.WebServices.WSDL;
-using GeneXus.Web.Security;
-using GeneXus.XML;
 namespace GeneXus.Programs {
    public partial class wbpcrearcorredor : GXWebComponent, System.Web.SessionState.IRequiresSessionState
    {

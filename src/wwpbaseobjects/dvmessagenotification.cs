@@ -6,11 +6,8 @@ using System.Web.UI.HtmlControls;
 using System.Xml.Serialization;
 using System.Threading;
 using GeneXus.Application;
-using GeneXus.Controls;
 using GeneXus.Data;
-using GeneXus.Data.ADO;
 using GeneXus.Data.NTier;
-using GeneXus.Storage;
 using GeneXus.Procedure;
 using GeneXus.Utils;
 namespace GeneXus.Programs.wwpbaseobjects {
